@@ -1,0 +1,61 @@
+using UnityEngine;
+using System.Collections;
+
+public class ChurchKey : MonoBehaviour {
+    public bool used;
+    public GameObject KeyIcon;
+    public AudioClip pickup;
+    public GameObject handscare;
+    public AudioClip scaresound;
+    public AudioClip catscream;
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+    /// <summary>
+    /// Runs every physics step while the player overlaps the key, so one click sets the key and
+    /// starts the scare; nothing stops a second click from starting it again.
+    /// </summary>
+    void OnTriggerStay(Collider col)
+    {
+        if (col.tag == "Player")
+        {
+ 		 	col.GetComponent<Player>().interact.interactable = true;
+			if(col.GetComponent<Player>().clicked == true){
+                col.GetComponent<Player>().hasChurchKey = true;
+				KeyIcon.SetActive (true);
+                col.GetComponent<Player>().interact.interactable = false;
+                StartCoroutine(scare());
+			}
+        }
+    }
+
+    void OnTriggerExit(Collider col)
+    {
+        if (col.tag == "Player")
+        {
+            col.GetComponent<Player>().interact.interactable = false;
+        }
+    }
+
+    /// <summary>
+    /// The object is hidden after 2.5 seconds and destroyed one second later, so the pickup sound
+    /// has time to start first.
+    /// </summary>
+    IEnumerator scare()
+    {
+        handscare.SetActive(true);
+        GetComponent<AudioSource>().PlayOneShot(catscream);
+        handscare.GetComponent<Animator>().Play("WellHand");
+        GetComponent<AudioSource>().PlayOneShot(scaresound);
+        yield return new WaitForSeconds(2.5f);
+        GetComponent<AudioSource>().PlayOneShot(pickup);
+        gameObject.SetActive(false);
+        yield return new WaitForSeconds(1f);
+        Destroy(gameObject);
+    }
+}

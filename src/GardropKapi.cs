@@ -1,0 +1,59 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Wardrobe door that opens once per scene after GardropKilit's lock is open. It has no closing
+/// path.
+/// </summary>
+public class GardropKapi : MonoBehaviour 
+{
+    public GUITexture openButton;
+    public AudioClip gardropKapiSes;
+    public bool kapiacildi;
+    
+	// Use this for initialization
+	void Start () 
+    {
+        kapiacildi = false;
+	}
+	
+	// Update is called once per frame
+	void Update () 
+    {
+	}
+    /// <summary>
+    /// kapiacildi becomes true only 2.3 s after the tap (0.3 s + 2 s). Until then the tap condition
+    /// below still passes.
+    /// </summary>
+    IEnumerator KapiAc()
+    {
+        yield return new WaitForSeconds(0.3f);
+        AudioSource.PlayClipAtPoint(gardropKapiSes, transform.position);
+        GetComponent<Animation>().Play("open");
+
+        yield return new WaitForSeconds(2f);
+        kapiacildi = true;
+
+    }
+    void OnTriggerStay(Collider other)
+    {
+        if (other.gameObject.tag == "Player")
+        {
+            if (Input.touches.Length > 0)
+            {
+                for (int i = 0; i < Input.touchCount; i++)
+                {
+                    if (openButton.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position))
+                    {
+                        // GardropKilit.kilitacikmi is static, so every wardrobe lock instance
+                        // shares it.
+                        if (Input.GetTouch(i).phase == TouchPhase.Began && kapiacildi == false && GardropKilit.kilitacikmi == true )
+                        {
+                            StartCoroutine(KapiAc());
+                        }
+                    }
+                }
+            }
+        }
+    }
+}
