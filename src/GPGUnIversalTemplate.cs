@@ -154,9 +154,7 @@ public class GPGUniversialTemplate : MonoBehaviour
         if (Social.localUser.authenticated)
             foreach (GPGLeaderboards l in leaderboards)
             {
-                // Always matches the "Time Attack" entry, so the name argument is used only in the
-                // retry call.
-                if (l.name == "Time Attack")
+                if (l.name == name)
                 {
                     Social.ReportScore(score, l.id, (bool success) =>
                         {

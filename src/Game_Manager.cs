@@ -23,7 +23,7 @@ public class Game_Manager : MonoBehaviour {
             PlayerPrefs.SetFloat("LampOil", 100);
             PlayerPrefs.SetInt("First", 1);
             PlayerPrefs.SetInt("Gateopen01", 0);
-            PlayerPrefs.SetInt("Gateopen02", 0);
+            PlayerPrefs.SetInt("GateOpen02", 0);
             PlayerPrefs.SetInt("HavePipe1", 0);
         }
 		 

@@ -51,7 +51,7 @@ public class MenuButtons : MonoBehaviour
 
 	public void HourAdFree()
 	{
-
+		GlobalState.TempAdsOff();
 	}
 
 	public void ToAdsPage()
@@ -115,7 +115,7 @@ public class MenuButtons : MonoBehaviour
 
 		PlayerPrefs.SetFloat ("LampOil",100f);
 		PlayerPrefs.SetInt("HavePipe1",0);
-		PlayerPrefs.SetInt("GateOpen01",0);
+		PlayerPrefs.SetInt("Gateopen01",0);
 
 		PlayerPrefs.SetInt("GateOpen02",0);
 		PlayerPrefs.SetInt("CheckPoint",0);	

@@ -27,9 +27,6 @@ public class Player : MonoBehaviour
 
 	void Awake ()
 	{
-		// Zeroing the key just before reading it makes spawn always 0, so the player always starts
-		// at StartPoint.
-		PlayerPrefs.SetInt("CheckPoint", 0);
 		spawn = PlayerPrefs.GetInt("CheckPoint");
 
 		if (spawn == 1)
