@@ -13,18 +13,20 @@ using Xunit;
 /// </summary>
 public abstract class EngineTest
 {
+	// The game's static fields as a new run has them.
+	static readonly (FieldInfo, object)[] firstValues = typeof(Player).Assembly.GetTypes()
+		.Where(t => !t.IsGenericTypeDefinition)
+		.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+		.Where(f => !f.IsInitOnly && !f.IsLiteral)
+		.Select(f => (f, f.GetValue(null))).ToArray();
+
 	protected readonly GameObject player;
 	protected readonly GUITexture button;
 
 	protected EngineTest()
 	{
 		Host.Reset();
-		foreach (var type in typeof(Player).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition))
-		{
-			foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				if (!f.IsInitOnly && !f.IsLiteral) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-			type.TypeInitializer?.Invoke(null, null);
-		}
+		foreach (var (field, value) in firstValues) field.SetValue(null, value);
 		player = Host.Create("Player", "Player");
 		Host.Add<Collider>(player);
 		button = Host.Add<GUITexture>(Host.Create("OpenButton"));
@@ -69,7 +71,23 @@ public abstract class EngineTest
 		Host.Add<Rigidbody>(go);
 		Host.Add<Animation>(go);
 		Host.Add<AudioSource>(go);
+		Host.Add<Animator>(go);
 		return go;
+	}
+
+	/// <summary>The player's own script on the player, its fields filled.</summary>
+	protected Player PlayerScript()
+	{
+		var script = Host.Add<Player>(player);
+		Fill(script);
+		return script;
+	}
+
+	/// <summary>The interact button pressed: Player.onClick, then a frame.</summary>
+	protected static void Interact(Player p)
+	{
+		p.onClick();
+		Frames();
 	}
 
 	static object Attach(GameObject go, Type type) => typeof(GameObject).GetMethod("GetComponent").MakeGenericMethod(type).Invoke(go, null)
