@@ -2,7 +2,7 @@
 // once when asked, and whether it was loaded, shown and destroyed is kept for the host to read.
 namespace GoogleMobileAds.Api
 {
-	public enum AdPosition { Top, Bottom }
+	public enum AdPosition { Bottom }
 
 	public class AdSize
 	{

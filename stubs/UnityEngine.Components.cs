@@ -70,7 +70,7 @@ namespace UnityEngine
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume = 1) => Host.sounds.Add((clip, position, volume));
 	}
 
-	public enum QueueMode { CompleteOthers, PlayNow }
+	public enum QueueMode { CompleteOthers }
 
 	public class AnimationState
 	{

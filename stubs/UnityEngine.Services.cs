@@ -7,7 +7,7 @@ using UnityEngine.SocialPlatforms;
 
 namespace UnityEngine
 {
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began }
 
 	public struct Touch
 	{
@@ -53,7 +53,7 @@ namespace UnityEngine
 		public static void Quit() => Host.quitRequested = true;
 	}
 
-	public enum LogType { Error, Assert, Warning, Log, Exception }
+	public enum LogType { Error, Warning, Log }
 
 	public static class Debug
 	{

@@ -123,6 +123,10 @@ public class PuzzleTests : EngineTest
 		var statues = new MonoBehaviour[] { Make<At1Button>(), Make<At2Button>(), Make<At3Button>(), Make<At4Button>() };
 		var key = Make<AltkatKey>();
 		Frames();
+		Enter(key);
+		Tap();
+		Assert.False(AltkatKey.anahtarAl);
+		Exit(key);
 		Enter(head);
 		Tap();
 		Assert.True(head.at1UI.activeSelf);
@@ -139,11 +143,15 @@ public class PuzzleTests : EngineTest
 		Assert.Equal("compartimentsecret", bar.GetComponent<Animation>().playing);
 		Assert.False(head.at1UI.activeSelf);
 		Assert.True(head.codeDogru);
-		Assert.True(key.GetComponent<Collider>().isTrigger);
 		Exit(head);
 		Enter(head);
 		Tap();
 		Assert.False(head.at1UI.activeSelf);
+		Exit(head);
+		Enter(key);
+		Tap();
+		Assert.True(AltkatKey.anahtarAl);
+		Assert.Equal(2000, key.transform.position.y);
 	}
 
 	[Fact]
