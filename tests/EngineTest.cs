@@ -46,6 +46,19 @@ public abstract class EngineTest
 		return script;
 	}
 
+	protected MonoBehaviour MakeOf(Type type) =>
+		(MonoBehaviour)GetType().GetMethod(nameof(Make), BindingFlags.Instance | BindingFlags.NonPublic).MakeGenericMethod(type).Invoke(this, new object[] { null, true });
+
+	protected static Animation Anim(Component c) => c.GetComponent<Animation>();
+
+	protected static Animation Anim(GameObject o) => o.GetComponent<Animation>();
+
+	/// <summary>NGUI's click: the OnClick message, the given number of times.</summary>
+	protected static void Click(Component target, int times = 1)
+	{
+		for (int i = 0; i < times; i++) target.gameObject.SendMessage("OnClick");
+	}
+
 	/// <summary>Fills every empty inspector field as the scene would.</summary>
 	protected void Fill(object script)
 	{

@@ -6,14 +6,9 @@ using Xunit;
 
 public class HouseTests : EngineTest
 {
-	MonoBehaviour MakeOf(Type type) =>
-		(MonoBehaviour)typeof(EngineTest).GetMethod("Make", BindingFlags.Instance | BindingFlags.NonPublic).MakeGenericMethod(type).Invoke(this, new object[] { null, true });
-
 	static void SetStatic(Type type, string field, object value) => type.GetField(field).SetValue(null, value);
 
 	static GameObject Field(object script, string name) => (GameObject)script.GetType().GetField(name).GetValue(script);
-
-	static Animation Anim(Component c) => c.GetComponent<Animation>();
 
 	[Fact]
 	public void Job20_PlainDoors()

@@ -5,8 +5,6 @@ using Xunit;
 
 public class LevelTests : EngineTest
 {
-	static Animation Anim(GameObject o) => o.GetComponent<Animation>();
-
 	[Fact]
 	public void Job30_LightsAndMotion()
 	{

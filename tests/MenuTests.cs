@@ -27,8 +27,6 @@ public class MenuTests : EngineTest
 		return global;
 	}
 
-	static void Click(Component target) => target.gameObject.SendMessage("OnClick");
-
 	[Fact]
 	public void Job01_NewGame()
 	{
@@ -412,7 +410,7 @@ public class MenuTests : EngineTest
 	public void AdsPageTogglesAndTheNoAdsLinkWaitsForTheHourOff()
 	{
 		var menu = Menu();
-		var play = menu.gameObject.AddGameComponent<GPGUniversialTemplate>();
+		var play = Host.Add<GPGUniversialTemplate>(menu.gameObject);
 		play.noAdsLink = "https://store.example/noads";
 		Frames();
 		menu.ToAdsPage();
@@ -605,9 +603,4 @@ public class MenuTests : EngineTest
 		Assert.Equal("http://twitter.com/intent/tweet?text=I+have+just+scored+42+in+Flippy+Saucer!+Can+you+beat+me%3F+https://store.example/game&lang=en", Host.urls[1]);
 		Assert.Equal("https://www.facebook.com/ExampleStudioPage/", Host.urls[2]);
 	}
-}
-
-static class Components
-{
-	public static T AddGameComponent<T>(this GameObject go) where T : Component, new() => Host.Add<T>(go);
 }

@@ -4,13 +4,6 @@ using Xunit;
 
 public class PuzzleTests : EngineTest
 {
-	static void Click(Component target, int times)
-	{
-		for (int i = 0; i < times; i++) target.gameObject.SendMessage("OnClick");
-	}
-
-	static Animation Anim(GameObject o) => o.GetComponent<Animation>();
-
 	[Fact]
 	public void Job23_CodeBox()
 	{

@@ -7,9 +7,6 @@ using Xunit;
 
 public class ScareTests : EngineTest
 {
-	MonoBehaviour MakeOf(Type type) =>
-		(MonoBehaviour)typeof(EngineTest).GetMethod("Make", BindingFlags.Instance | BindingFlags.NonPublic).MakeGenericMethod(type).Invoke(this, new object[] { null, true });
-
 	/// <summary>Sounds, clips, animator states and forces so far on the script's object and the objects it holds.</summary>
 	static int Events(MonoBehaviour script)
 	{
