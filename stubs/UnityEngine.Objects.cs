@@ -35,7 +35,7 @@ namespace UnityEngine
 		public void SetActive(bool value)
 		{
 			active = value;
-			if (!value) Host.StopRoutines(this);
+			if (!value) Host.StopRoutines();
 		}
 
 		public T GetComponent<T>() where T : class
