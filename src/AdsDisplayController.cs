@@ -65,6 +65,11 @@ public class AdsDisplayController : MonoBehaviour
                 StartCoroutine(DelayOnStart());
             }
         }
+        // One timer chain for the controller's life; AdSelect rechecks the ad switches each time.
+        if (timedAds == true)
+        {
+            StartCoroutine(AdOnTimer());
+        }
         // Commercial Break is initialized even when AdMob ads are off, since it has its own gate
         // in CallCommercialBreak.
         CombreInitialize();
@@ -92,13 +97,6 @@ public class AdsDisplayController : MonoBehaviour
                 {
                     StartCoroutine(WaitTime());                                          //when rand hits the number in the range the ad is activated
                 }
-            }
-
-            if (timedAds == true)
-            {
-                // This runs every frame while timedAds is set, so a new AdOnTimer chain starts
-                // each frame rather than one per interval.
-                StartCoroutine(AdOnTimer());
             }
         }
     }

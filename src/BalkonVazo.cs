@@ -26,10 +26,10 @@ public class BalkonVazo : MonoBehaviour {
 	
 	/// <summary>
 	/// The flicker lasts about 1.82 s in total (the sum of the waits) and ends at intensity 2 and
-	/// range 2. Its body runs only when sayac is 1 at start.
+	/// range 2. Its body runs when sayac is 1 or 16 at start.
 	/// </summary>
 	IEnumerator LambaYak(){
-		if (sayac == 1) {
+		if (sayac == 1 || sayac == 16) {
 			
 			
 			lamba.range = 3f;

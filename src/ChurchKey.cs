@@ -17,15 +17,16 @@ public class ChurchKey : MonoBehaviour {
 	
 	}
     /// <summary>
-    /// Runs every physics step while the player overlaps the key, so one click sets the key and
-    /// starts the scare; nothing stops a second click from starting it again.
+    /// Runs every physics step while the player overlaps the key; used makes one click take the
+    /// key and start the scare once.
     /// </summary>
     void OnTriggerStay(Collider col)
     {
         if (col.tag == "Player")
         {
- 		 	col.GetComponent<Player>().interact.interactable = true;
-			if(col.GetComponent<Player>().clicked == true){
+ 		 	col.GetComponent<Player>().interact.interactable = !used;
+			if(!used && col.GetComponent<Player>().clicked == true){
+                used = true;
                 col.GetComponent<Player>().hasChurchKey = true;
 				KeyIcon.SetActive (true);
                 col.GetComponent<Player>().interact.interactable = false;

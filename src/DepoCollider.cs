@@ -56,8 +56,8 @@ public class DepoCollider : MonoBehaviour {
 	void OnTriggerStay(Collider other){ 
 		if (other.tag == "Player") {
 			if (avluSayac == 1) {
-				// The scare stops being reapplied once WaypointScript.colliderTrue1 is set.
-				if (!WaypointScript.colliderTrue1) {
+				// The scare stops being reapplied once Waypoint2Script.colliderTrue is set.
+				if (!Waypoint2Script.colliderTrue) {
 					seytanhol1.SetActive (true);
 
 					seytanhol1.gameObject.GetComponent<Animation> ().Play ("walk3");

@@ -35,10 +35,10 @@ public class KitapForce : MonoBehaviour
     void OnTriggerEnter(Collider other)
     {
 
-        // Within this class sallandi is only ever false, so the push runs on every entry by the
-        // player.
+        // sallandi is set by the push, so the books are pushed on the player's first entry only.
         if (other.gameObject.tag == "Player" && sallandi == false)
         {
+            sallandi = true;
 
             // Each book gets its own force, from 7 to 18, along its own forward axis, so the books
             // fall unevenly instead of as one block.

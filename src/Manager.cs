@@ -18,7 +18,7 @@ public class Manager : MonoBehaviour {
 	}
 
 	void Start() {
-
+		sound = PlayerPrefs.GetInt("Audio") == 1;		//Sound bool starts from the stored preference
 	}
 
 
@@ -71,8 +71,7 @@ public class Manager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The first call after load always stores 0 and shows the OFF image, because sound starts true
-	/// and is not read back from PlayerPrefs.
+	/// Flips the sound stored in Start from the "Audio" preference.
 	/// </summary>
 	public void Audio(){								//Audio method
 

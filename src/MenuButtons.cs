@@ -29,8 +29,8 @@ public class MenuButtons : MonoBehaviour
 	{
 		Scene = "Scene1";
 
-		// The stored value is read here, but Audio_ still starts true regardless of it.
 		audioInt = PlayerPrefs.GetInt ("Audio");
+		Audio_ = audioInt == 1;
 	}
 
 

@@ -211,10 +211,15 @@ public class LampLevelTests : EngineTest
 
 		Enter(key);
 		Interact(p);
+		Frames();
 		Assert.True(p.hasChurchKey);
 		Assert.True(key.KeyIcon.activeSelf);
 		Assert.Equal("WellHand", key.handscare.GetComponent<Animator>().state);
-		Assert.True(Played("catscream") && Played("scaresound"));
+		Assert.True(Played("scaresound"));
+		Assert.Single(Host.sounds, s => s.clip.name == "catscream");
+		Interact(p);
+		Assert.False(p.interact.interactable);
+		Assert.Single(Host.sounds, s => s.clip.name == "catscream");
 		Host.Run(2.6f);
 		Assert.True(Played("pickup"));
 		Assert.False(key.gameObject.activeSelf);

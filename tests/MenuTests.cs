@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using CommercialBreak;
+using GoogleMobileAds.Api;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -63,8 +65,8 @@ public class MenuTests : EngineTest
 	public void NewGameWaitsOnGameTimeAndStaysSilentWithSoundOff()
 	{
 		var menu = Menu();
+		PlayerPrefs.SetInt("Audio", 0);
 		Frames();
-		menu.SwitchAudio();
 		menu.NewGame();
 		Assert.False(Played("scream"));
 		Time.timeScale = 0;
@@ -173,29 +175,32 @@ public class MenuTests : EngineTest
 		var listener = Host.Add<AudioListener>(Host.Create("Camera"));
 		Host.Add<AudioControl>(listener.gameObject);
 		var manager = Make<Manager>();
+		PlayerPrefs.SetInt("Audio", 0);
 		Frames();
 		Assert.False(listener.enabled);
 
-		menu.SwitchAudio();
-		Assert.Equal(0, PlayerPrefs.GetInt("Audio"));
-		Assert.Same(menu.AudioOff, menu.AudioButton.image.sprite);
-		Assert.Equal(0, menu.GetComponent<AudioSource>().volume);
 		menu.SwitchAudio();
 		Assert.Equal(1, PlayerPrefs.GetInt("Audio"));
 		Assert.Same(menu.AudioOn, menu.AudioButton.image.sprite);
 		Assert.Equal(1, menu.GetComponent<AudioSource>().volume);
 		Frames();
 		Assert.True(listener.enabled);
+		menu.SwitchAudio();
+		Assert.Equal(0, PlayerPrefs.GetInt("Audio"));
+		Assert.Same(menu.AudioOff, menu.AudioButton.image.sprite);
+		Assert.Equal(0, menu.GetComponent<AudioSource>().volume);
 
 		manager.audiobutton.image = Host.Add<Image>(manager.audiobutton.gameObject);
+		manager.Audio();
+		Assert.Equal(1, PlayerPrefs.GetInt("Audio"));
+		Assert.Same(manager.soundon, manager.audiobutton.image.sprite);
+		Frames();
+		Assert.True(listener.enabled);
 		manager.Audio();
 		Assert.Equal(0, PlayerPrefs.GetInt("Audio"));
 		Assert.Same(manager.soundoff, manager.audiobutton.image.sprite);
 		Frames();
 		Assert.False(listener.enabled);
-		manager.Audio();
-		Assert.Equal(1, PlayerPrefs.GetInt("Audio"));
-		Assert.Same(manager.soundon, manager.audiobutton.image.sprite);
 	}
 
 	[Fact]
@@ -503,6 +508,21 @@ public class MenuTests : EngineTest
 
 		for (int i = 0; i < 20; i++) blaster.RandomAdBlaster();
 		Assert.True(blaster.interstitial.shown);
+	}
+
+	[Fact]
+	public void TimedAdsComeOncePerInterval()
+	{
+		var timed = Ads(AdType.Banner);
+		timed.timedAds = true;
+		timed.minutes = 0.05f;
+		var selected = new HashSet<BannerView>();
+		for (int i = 0; i < 305; i++)
+		{
+			Frames();
+			if (timed.bannerView != null) selected.Add(timed.bannerView);
+		}
+		Assert.Equal(2, selected.Count);
 	}
 
 	[Theory]

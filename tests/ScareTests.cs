@@ -116,6 +116,45 @@ public class ScareTests : EngineTest
 		Assert.Equal(counts, fired);
 	}
 
+	[Fact]
+	public void TheDepotFigureStopsOnceTheEnemyReachesItsWaypoint()
+	{
+		var depo = Make<DepoCollider>();
+		var waypoint = Make<Waypoint2Script>();
+		Frames();
+		Enter(depo);
+		Assert.Equal("walk3", Anim(depo.seytanhol1).playing);
+		Host.Touch(Host.Add<Collider>(Host.Create("Seytan", "Enemy")), waypoint.GetComponent<Collider>());
+		Frames();
+		var turned = depo.peder.transform.rotation;
+		int walks = Anim(depo.seytanhol1).played.Count;
+		Frames(5);
+		Assert.False(depo.seytanhol1.activeSelf);
+		Assert.Equal(turned, depo.peder.transform.rotation);
+		Assert.Equal(walks, Anim(depo.seytanhol1).played.Count);
+	}
+
+	[Fact]
+	public void TheBooksArePushedOnceOverThreeEntries()
+	{
+		var books = Make<KitapForce>();
+		Frames();
+		for (int i = 0; i < 3; i++) { Enter(books); Exit(books); }
+		Assert.Equal(7, books.kitap1.GetComponent<Rigidbody>().force.magnitude, 3);
+	}
+
+	[Fact]
+	public void TheBalconyLampFlickersAgainOnTheSixteenthEntry()
+	{
+		var vase = Make<BalkonVazo>();
+		Frames();
+		for (int i = 0; i < 15; i++) { Enter(vase); Exit(vase); Host.Run(2); }
+		Assert.Equal(2, vase.lamba.range);
+		Enter(vase);
+		Assert.Equal(3, vase.lamba.range);
+		Assert.Equal(5.4f, vase.lamba.intensity);
+	}
+
 	[Theory]
 	[InlineData(typeof(ObjectSandalye), "sandalye")]
 	[InlineData(typeof(ObjectSandalye2), "sandalye2")]
