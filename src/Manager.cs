@@ -71,7 +71,7 @@ public class Manager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Flips the sound stored in Start from the "Audio" preference.
+	/// Flips sound, which Start reads from the "Audio" preference, and stores the new value.
 	/// </summary>
 	public void Audio(){								//Audio method
 

@@ -482,7 +482,7 @@ public class MenuTests : EngineTest
 	}
 
 	[Fact]
-	public void AdsComeAfterTheDelayByChanceOrOnTheTimer()
+	public void AdsComeAfterTheDelayOrByChance()
 	{
 		var delayed = Ads(AdType.FullScreenVideoAd);
 		delayed.delayStart = true;
@@ -490,17 +490,12 @@ public class MenuTests : EngineTest
 		var randomized = Ads(AdType.RandomAd);
 		randomized.randomAd = true;
 		randomized.randomRange = new Vector2(0, 1);
-		var timed = Ads(AdType.Banner);
-		timed.timedAds = true;
-		timed.minutes = 0.01f;
 		var blaster = Ads(AdType.FullscreenAd);
 		blaster.maxCount = 1;
 		Host.Run(0.1f);
 		Assert.Null(delayed.interstitial);
-		Assert.Null(timed.bannerView);
 		Host.Run(1.2f);
 		Assert.True(randomized.interstitial.shown);
-		Assert.True(timed.bannerView.loaded);
 		Assert.Null(delayed.interstitial);
 		Host.Run(1);
 		Assert.Equal("video", delayed.interstitial.adUnitId);
@@ -523,6 +518,7 @@ public class MenuTests : EngineTest
 			if (timed.bannerView != null) selected.Add(timed.bannerView);
 		}
 		Assert.Equal(2, selected.Count);
+		Assert.True(timed.bannerView.loaded);
 	}
 
 	[Theory]
