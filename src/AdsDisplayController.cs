@@ -60,7 +60,7 @@ public class AdsDisplayController : MonoBehaviour
             {
                 AdSelect();                                                             //Check first to see if we have an ad
             }
-            else if (delayStart == true)
+            else if (adOnStart == true && delayStart == true)
             {
                 StartCoroutine(DelayOnStart());
             }
@@ -216,8 +216,8 @@ public class AdsDisplayController : MonoBehaviour
     //Initializes the Banner Ad
     private void InitializeBanner()
     {
-        // Each call makes a new BannerView and replaces the reference, so DestroyBanner reaches
-        // only the latest one.
+        // The previous banner is destroyed before a new BannerView replaces the reference.
+        DestroyBanner();
         bannerView = new BannerView(bannerAd, AdSize.Banner, adPosition);
 
         AdRequest request =
@@ -232,8 +232,8 @@ public class AdsDisplayController : MonoBehaviour
     {
         if (adsOn == true && adMobOn == true && GlobalState.isPro == false && GlobalState.isTempAdsOff == false)
         { 
-            // The new interstitial replaces the previous reference, which DestroyFullScreen can
-            // then no longer reach.
+            // The previous interstitial is destroyed before the new one replaces the reference.
+            DestroyFullScreen();
             interstitial = new InterstitialAd(fullScreenAd);
 
             // Create an empty ad request.
@@ -258,6 +258,7 @@ public class AdsDisplayController : MonoBehaviour
     {
         if (adsOn == true && adMobOn == true && GlobalState.isPro == false && GlobalState.isTempAdsOff == false)
         {
+            DestroyFullScreen();
             interstitial = new InterstitialAd(videoAd);
 
             // Create an empty ad request.

@@ -44,8 +44,8 @@ public class ChurchKey : MonoBehaviour {
     }
 
     /// <summary>
-    /// The object is hidden after 2.5 seconds and destroyed one second later, so the pickup sound
-    /// has time to start first.
+    /// The object is hidden after 2.5 seconds; the pickup sound plays at its place, so hiding does
+    /// not cut it off.
     /// </summary>
     IEnumerator scare()
     {
@@ -54,7 +54,7 @@ public class ChurchKey : MonoBehaviour {
         handscare.GetComponent<Animator>().Play("WellHand");
         GetComponent<AudioSource>().PlayOneShot(scaresound);
         yield return new WaitForSeconds(2.5f);
-        GetComponent<AudioSource>().PlayOneShot(pickup);
+        AudioSource.PlayClipAtPoint(pickup, transform.position);
         gameObject.SetActive(false);
         yield return new WaitForSeconds(1f);
         Destroy(gameObject);

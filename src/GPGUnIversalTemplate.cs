@@ -120,6 +120,7 @@ public class GPGUniversialTemplate : MonoBehaviour
                                 {
                                     //Logic for no errors
                                     print("Reported Score");
+                                    a.achieved = true;
                                     // Tries is shared with PostLeaderboard, so a success in one
                                     // resets the retry count of the other.
                                     tries = 0;
@@ -132,16 +133,11 @@ public class GPGUniversialTemplate : MonoBehaviour
 
                                     SignIn();
                                     tries++;
-                                    // Stops after three failures in a row; the retry finds
-                                    // achieved already true and does not report again.
+                                    // Stops after three failures in a row.
                                     if(tries < 3)
                                         GiveAchievement(aName);
                                 }
                             });
-
-                            // Set right after the request, before the callback, so the local flag
-                            // does not mean the report succeeded.
-                            a.achieved = true;
                     }
                 }
             }

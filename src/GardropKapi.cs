@@ -22,8 +22,7 @@ public class GardropKapi : MonoBehaviour
     {
 	}
     /// <summary>
-    /// kapiacildi becomes true only 2.3 s after the tap (0.3 s + 2 s). Until then the tap condition
-    /// below still passes.
+    /// Opens 0.3 s after the tap; kapiacildi is set at the tap, so one tap opens it once.
     /// </summary>
     IEnumerator KapiAc()
     {
@@ -49,6 +48,7 @@ public class GardropKapi : MonoBehaviour
                         // shares it.
                         if (Input.GetTouch(i).phase == TouchPhase.Began && kapiacildi == false && GardropKilit.kilitacikmi == true )
                         {
+                            kapiacildi = true;
                             StartCoroutine(KapiAc());
                         }
                     }

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Oil lamp that dims over time and is held full while GazScript.gazaldi is true.
+/// Oil lamp that dims over time and is held full, its point lights as bright as at Start, while
+/// GazScript.gazaldi is true.
 /// </summary>
 public class GazLambasi : MonoBehaviour 
 {
@@ -14,10 +15,14 @@ public class GazLambasi : MonoBehaviour
     public Light gazpoint;
     private float elpointazalt = 0.0118f;
     private float gazpointazalt = 0.0463f;
+    private float elpointilk;
+    private float gazpointilk;
     public GameObject particlelamba;
 	void Start () 
     {
         deger = maxdeger;
+        elpointilk = elpoint.intensity;
+        gazpointilk = gazpoint.intensity;
         particlelamba.SetActive(true);
 	}
 	
@@ -47,6 +52,8 @@ public class GazLambasi : MonoBehaviour
             deger = maxdeger;
             elpointazalt = 0.0118f;
             gazpointazalt = 0.0463f;
+            elpoint.intensity = elpointilk;
+            gazpoint.intensity = gazpointilk;
             particlelamba.SetActive(true);
            
             

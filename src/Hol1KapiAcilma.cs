@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Automatic door. It opens on the player's first entry and plays the closing clip on each exit.
+/// Automatic door. It opens on the player's entry and closes on the exit.
 /// </summary>
 public class Hol1KapiAcilma : MonoBehaviour 
 {
@@ -26,8 +26,6 @@ public class Hol1KapiAcilma : MonoBehaviour
         {
             kapiAcilmaKapanma.GetComponent<Animation>().CrossFade("ouverture");
             AudioSource.PlayClipAtPoint(acilmases, transform.position, 0.5f);
-            // Never reset in the code shown, so opening happens only on the first entry while
-            // closing runs on every exit.
             otomatikac = true;
         }
     }
@@ -37,6 +35,7 @@ public class Hol1KapiAcilma : MonoBehaviour
         {
             kapiAcilmaKapanma.GetComponent<Animation>().Play("fermeture");
             AudioSource.PlayClipAtPoint(kapanmases, transform.position, 0.5f);
+            otomatikac = false;
         }
     }
 }

@@ -38,7 +38,7 @@ public class Kuyu : MonoBehaviour {
 							lowered = true;
 							
 						}
-						else if(boru2Anahtar.anahtarAl2 && lowered && !kuyuMakara)
+						else if(Input.GetTouch(a).phase == TouchPhase.Began && boru2Anahtar.anahtarAl2 && lowered && !kuyuMakara)
 						{
 							// Queued so the raise starts only after the descent finishes;
 							// kuyuMakara signals KuyuMakara.

@@ -33,8 +33,7 @@ public class MutfakDolapAnimasyon : MonoBehaviour
 	}
 
     /// <summary>
-    /// Pushes every object backward except object4, which is pushed forward. Shaking is marked done
-    /// 0.3 s later.
+    /// Pushes every object backward except object4, which is pushed forward.
     /// </summary>
     IEnumerator DolapSalla()
     {
@@ -81,9 +80,7 @@ public class MutfakDolapAnimasyon : MonoBehaviour
         if (other.gameObject.tag == "Player")
         {
 
-            // OnTriggerStay runs every physics step. Until the flag turns true 0.3 s later, each
-            // step restarts the animation and loop and starts another DolapSalla, adding more
-            // force each time.
+            // OnTriggerStay runs every physics step; the flag set here shakes the cupboard once.
             if (dolapSallandi == false)
             {
 
@@ -94,6 +91,7 @@ public class MutfakDolapAnimasyon : MonoBehaviour
                 GetComponent<AudioSource>().loop = true;
                 GetComponent<AudioSource>().Play();
                 StartCoroutine(DolapSalla());
+                dolapSallandi = true;
 
             }
         }

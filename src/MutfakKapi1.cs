@@ -62,19 +62,18 @@ public class MutfakKapi1 : MonoBehaviour
                                     AudioSource.PlayClipAtPoint(kapiacma, transform.position, 0.5f);
                                     kapiacikmi = true;
 
-                                    kolutakma = true;
                                     // The handle clip plays first, and open is queued after it
                                     // with a 2 s crossfade.
                                     GetComponent<Animation>().CrossFade("handle");
 
                                     GetComponent<Animation>().CrossFadeQueued("open", 2.0f);
 
-                                    // kolutakma was set true just above, so this always runs and
-                                    // starts fading to open at once.
+                                    // From the second opening on, the door fades to open at once.
                                     if (kolutakma == true)
                                     {
                                         GetComponent<Animation>().CrossFade("open");
                                     }
+                                    kolutakma = true;
 
                                 }
 

@@ -42,8 +42,8 @@ public class Player : MonoBehaviour
 			transform.localPosition = StartPoint.localPosition;
 		}
 
-		// Saved oil of 90 or more, or an unset key read as 0, is reset to a full 100.
-		if (PlayerPrefs.GetFloat("LampOil") < 90){
+		// Saved oil of 90 or more, or an unset key read as 100, is reset to a full 100.
+		if (PlayerPrefs.GetFloat("LampOil", 100) < 90){
 			Oil = PlayerPrefs.GetFloat("LampOil");		
 		}
 		else {

@@ -75,8 +75,7 @@ public class ResimOdaDolapShake : MonoBehaviour {
 		kitap10.GetComponent<Rigidbody>().AddForce(kitap10.transform.forward*(26));
 		kitap11.GetComponent<Rigidbody>().AddForce(kitap11.transform.forward*(18));
 		yield return new WaitForSeconds(0.2f);
-		// Marks the shake as done 0.2 seconds after the push, which stops OnTriggerStay from
-		// restarting it.
+		// Marks the shake as done again 0.2 seconds after the push.
 		sallandi = true;
 	}
 
@@ -125,8 +124,7 @@ public class ResimOdaDolapShake : MonoBehaviour {
 	void OnTriggerStay (Collider other)
 	{
 		
-		// Runs on every stay frame until sallandi is set, so the animation, loop and coroutine can
-		// restart several times within the 0.2 second window.
+		// Runs on the first stay frame only: sallandi is set right after the coroutine starts.
 		if (other.gameObject.tag == "Player" && sayac == 1 && sallandi == false) {
 			
 			GetComponent<Animation>().Play("resimodaDolap");
@@ -134,6 +132,7 @@ public class ResimOdaDolapShake : MonoBehaviour {
 			GetComponent<AudioSource>().loop = true;
 			GetComponent<AudioSource>().Play();
 			StartCoroutine(ForceKitap());
+			sallandi = true;
 		}
 		
 

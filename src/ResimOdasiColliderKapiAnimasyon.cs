@@ -28,6 +28,7 @@ public class ResimOdasiColliderKapiAnimasyon : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		kapiacildi = false;
+		sayac = 0;
 		kizcikti = false;
 		isikyak = false;
 		sescikti = false;

@@ -192,8 +192,7 @@ public class SalonAnimasyonCollider : MonoBehaviour {
 	/// </summary>
 	IEnumerator LambaYak() {
 
-		// This branch can start once per OnTriggerStay frame while the player is inside at sayac
-		// 5. Overlapping copies interleave their intensity writes until OnTriggerExit sets isik.
+		// Started once at sayac 5: OnTriggerStay sets isik right after starting it.
 		if (sayac == 5 && isik == false && isiklaryandi == false) {
 			// The lamp widens to range 3 for the flicker and settles at range 2 with intensity 3.
 			lamba.range = 3.0f;
@@ -523,8 +522,8 @@ public class SalonAnimasyonCollider : MonoBehaviour {
 			}
 
 
-			// The girl's animation is restarted every stay frame until exit sets isik and
-			// isiklaryandi. After that she stays hidden for good.
+			// The girl shows and the lamp flickers once; exit sets isiklaryandi and hides her for
+			// good.
 			if (sayac == 5 && isiklaryandi == false && isik == false) {
 				kiz.SetActive (true);
 				kiz.GetComponent<Animation> () ["bored"].speed = 1f;
@@ -532,6 +531,7 @@ public class SalonAnimasyonCollider : MonoBehaviour {
 
 
 				StartCoroutine (LambaYak ());
+				isik = true;
 
 
 			}

@@ -19,8 +19,8 @@ public class SeytanYurume : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// These checks run in order every frame; a patrolling creature also reaches the
-		// etrafabakma crossfade below.
+		// These checks run in order every frame; a creature that neither patrols nor follows looks
+		// around.
 		if (ai.moveState != BreadcrumbAi.Ai.MOVEMENT_STATE.Idle) {
 			if(ai.moveState == BreadcrumbAi.Ai.MOVEMENT_STATE.IsPatrolling) {
 				GetComponent<Animation>()["walk3"].speed = 2;
@@ -31,7 +31,7 @@ public class SeytanYurume : MonoBehaviour {
 		{
 			GetComponent<Animation>().CrossFade("kosma");
 		}
-		if(ai.moveState != BreadcrumbAi.Ai.MOVEMENT_STATE.IsFollowingPlayer)
+		if(ai.moveState != BreadcrumbAi.Ai.MOVEMENT_STATE.IsFollowingPlayer && ai.moveState != BreadcrumbAi.Ai.MOVEMENT_STATE.IsPatrolling)
 		{
 			GetComponent<Animation>().CrossFade("etrafabakma");
 		}

@@ -64,9 +64,10 @@ private void OnTriggerStay(Collider other) {
 					AudioSource.PlayClipAtPoint(klozetkapikapatma, transform.position);
 					GetComponent<Animation>().Play("clapetClose");
 					klozetkapiacikmi =false;
-					// The label hides only on exit with the lid open, and stays off afterwards.
-					tornavidaAldinlabel.SetActive(false);
 			}
+			// The label hides on every exit, and stays off afterwards.
+			if (other.gameObject.tag == "Player")
+				tornavidaAldinlabel.SetActive(false);
 		
 		
 		

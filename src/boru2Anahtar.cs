@@ -43,11 +43,11 @@ public AudioClip itemses;
 
 
 							shell.SetActive(false);
-							// The object is deactivated before being moved away, so the pickup
-							// sound plays at the distant position.
+							// The pickup sound plays where the item was, before it is deactivated
+							// and moved away.
+							AudioSource.PlayClipAtPoint(itemses,transform.position,0.7f);
 							gameObject.SetActive(false);
 							transform.position= new Vector3(0,0+2000,0);
-							AudioSource.PlayClipAtPoint(itemses,transform.position,0.7f);
 							anahtarAl2=true; 
 							
 						}

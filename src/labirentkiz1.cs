@@ -49,12 +49,12 @@ public GameObject kiz;
 
 	void OnTriggerEnter(Collider other)
 	{
-		// The flag is set only when the coroutine ends, so entering again within that 0.41 seconds
-		// starts a second scare.
+		// The flag is set on the first entry, so the scare runs once.
 		if(other.gameObject.tag=="Player"&& kizcik == false)
 		{
 
 			StartCoroutine(KizCiksin());
+			kizcik=true;
 
 
 		}

@@ -16,7 +16,7 @@ public class objectDonmeCollider : MonoBehaviour {
 
 	/// <summary>
 	/// Static counter of player entries, shared across instances, that scripts elsewhere can read.
-	/// Start never resets it, so the count carries over a scene reload.
+	/// Start resets it, so a reloaded scene counts from the start again.
 	/// </summary>
 	public static int sayac; // diðer scriptlerde erismek için bu yol
 
@@ -33,6 +33,7 @@ public class objectDonmeCollider : MonoBehaviour {
 	void Start () {
 
 		forceuygula = false;
+		sayac = 0;
 		tablo1.GetComponent<Rigidbody>().useGravity = false;
 		tablo2.GetComponent<Rigidbody>().useGravity= false;
 

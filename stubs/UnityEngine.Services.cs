@@ -40,7 +40,7 @@ namespace UnityEngine
 		public static void SetInt(string key, int value) => values[key] = value;
 		public static void SetFloat(string key, float value) => values[key] = value;
 		public static int GetInt(string key) => values.TryGetValue(key, out var v) && v is int i ? i : 0;
-		public static float GetFloat(string key) => values.TryGetValue(key, out var v) && v is float f ? f : 0;
+		public static float GetFloat(string key, float defaultValue = 0) => values.TryGetValue(key, out var v) && v is float f ? f : defaultValue;
 	}
 
 	public static class Application

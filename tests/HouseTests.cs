@@ -87,7 +87,7 @@ public class HouseTests : EngineTest
 		Exit(hall);
 		Assert.Equal("fermeture", Anim(hall.kapiAcilmaKapanma.transform).playing);
 		Enter(hall);
-		Assert.Equal("fermeture", Anim(hall.kapiAcilmaKapanma.transform).playing);
+		Assert.Equal("ouverture", Anim(hall.kapiAcilmaKapanma.transform).playing);
 
 		Enter(fake);
 		Tap();

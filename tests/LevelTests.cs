@@ -22,6 +22,8 @@ public class LevelTests : EngineTest
 		family.target.transform.position = new Vector3(3, 0, 4);
 		var lantern = Make<GazLambasi>();
 		lantern.gaz.value = 1;
+		lantern.elpoint.intensity = 1.3f;
+		lantern.gazpoint.intensity = 5;
 		Frames();
 		Assert.True(lamp.GetComponent<AudioSource>().isPlaying && lamp.GetComponent<AudioSource>().loop);
 		Assert.Equal(3.4f, lamp.lamba.intensity);
@@ -50,9 +52,12 @@ public class LevelTests : EngineTest
 
 		Assert.Equal(1.1f - 0.01f * 10.22f, lantern.deger, 3);
 		Assert.True(lantern.gaz.value < 1);
+		Assert.True(lantern.elpoint.intensity < 1.3f && lantern.gazpoint.intensity < 5);
 		GazScript.gazaldi = true;
 		Frames();
 		Assert.Equal(1.1f, lantern.deger);
+		Assert.Equal(1.3f, lantern.elpoint.intensity);
+		Assert.Equal(5, lantern.gazpoint.intensity);
 	}
 
 	[Fact]
@@ -141,7 +146,7 @@ public class LevelTests : EngineTest
 		Frames();
 		Assert.Equal(2, demon.GetComponent<Animation>()["walk3"].speed);
 		Assert.Contains("walk3", demon.GetComponent<Animation>().played);
-		Assert.Equal("etrafabakma", demon.GetComponent<Animation>().playing);
+		Assert.Equal("walk3", demon.GetComponent<Animation>().playing);
 		ai.moveState = Ai.MOVEMENT_STATE.IsFollowingPlayer;
 		Frames();
 		Assert.Equal("kosma", demon.GetComponent<Animation>().playing);

@@ -152,13 +152,14 @@ public class MenuTests : EngineTest
 	}
 
 	[Theory]
-	[InlineData(0, 95, 10, 100f)]
-	[InlineData(1, 89, 20, 89f)]
-	[InlineData(3, 0, 10, 0f)]
-	public void PlayerStartsAtTheStoredPointWithOilBelowNinetyKept(int point, float oil, float x, float expectedOil)
+	[InlineData(0, 95f, 10, 100f)]
+	[InlineData(1, 89f, 20, 89f)]
+	[InlineData(3, 0f, 10, 0f)]
+	[InlineData(0, null, 10, 100f)]
+	public void PlayerStartsAtTheStoredPointWithOilBelowNinetyKept(int point, float? oil, float x, float expectedOil)
 	{
 		PlayerPrefs.SetInt("CheckPoint", point);
-		PlayerPrefs.SetFloat("LampOil", oil);
+		if (oil.HasValue) PlayerPrefs.SetFloat("LampOil", oil.Value);
 		var p = PlayerScript();
 		p.StartPoint.transform.localPosition = new Vector3(10, 0, 0);
 		p.CheckPoint1.transform.localPosition = new Vector3(20, 0, 0);
@@ -485,7 +486,7 @@ public class MenuTests : EngineTest
 	public void AdsComeAfterTheDelayOrByChance()
 	{
 		var delayed = Ads(AdType.FullScreenVideoAd);
-		delayed.delayStart = true;
+		delayed.adOnStart = delayed.delayStart = true;
 		delayed.delay = 2;
 		var randomized = Ads(AdType.RandomAd);
 		randomized.randomAd = true;
@@ -604,6 +605,11 @@ public class MenuTests : EngineTest
 		Assert.Equal(3, Host.reports.Count);
 		play.GiveAchievement("Brave");
 		Assert.Equal(4, Host.reports.Count);
+		Assert.False(play.achievements[0].achieved);
+		Host.reportsSucceed = true;
+		play.GiveAchievement("Brave");
+		Assert.Equal(("ach_brave", 100.0, true), Host.reports.Last());
+		Assert.True(play.achievements[0].achieved);
 	}
 
 	[Fact]

@@ -191,6 +191,13 @@ public class PuzzleTests : EngineTest
 		Assert.Equal("ouverture", Anim(panel.gizlikapi).playing);
 		Assert.False(panel.panoUI.activeSelf);
 		Assert.True(Played("taskapises"));
+
+		var lidAgain = Make<Wc2KlozetKapak>();
+		Frames();
+		Enter(lidAgain);
+		Assert.True(lidAgain.tornavidaAldinlabel.activeSelf);
+		Exit(lidAgain);
+		Assert.False(lidAgain.tornavidaAldinlabel.activeSelf);
 	}
 
 	[Fact]

@@ -67,6 +67,12 @@ public class ScareTests : EngineTest
 		Host.Run(8);
 		Assert.True(Played("objedusmeses"));
 		Assert.False(chair.sandalye.GetComponent<Collider>().isTrigger);
+
+		UnityEngine.Object.Destroy(room.gameObject);
+		room = Make<objectDonmeCollider>();
+		Frames();
+		for (int i = 0; i < 5; i++) { Enter(room); Exit(room); }
+		Assert.Equal(2, Host.sounds.Count(s => s.clip.name == "tansiyon"));
 	}
 
 	[Theory]
