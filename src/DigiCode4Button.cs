@@ -42,12 +42,12 @@ public class DigiCode4Button : MonoBehaviour {
         iki.SetActive(false);
         uc.SetActive(false);
         dort.SetActive(false);
-        bes.SetActive(false); ;
+        bes.SetActive(false);
         alti.SetActive(false);
-        yedi.SetActive(false); ;
-        sekiz.SetActive(false); ;
-        dokuz.SetActive(false); ;
-        sifir.SetActive(false); ;
+        yedi.SetActive(false);
+        sekiz.SetActive(false);
+        dokuz.SetActive(false);
+        sifir.SetActive(false);
     }
 	
 	// Update is called once per frame
@@ -74,12 +74,12 @@ public class DigiCode4Button : MonoBehaviour {
                 iki.SetActive(true);
                 uc.SetActive(false);
                 dort.SetActive(false);
-                bes.SetActive(false); ;
+                bes.SetActive(false);
                 alti.SetActive(false);
-                yedi.SetActive(false); ;
-                sekiz.SetActive(false); ;
-                dokuz.SetActive(false); ;
-                sifir.SetActive(false); ;
+                yedi.SetActive(false);
+                sekiz.SetActive(false);
+                dokuz.SetActive(false);
+                sifir.SetActive(false);
                 
                 digicode1OK = false;
             }
@@ -110,10 +110,10 @@ public class DigiCode4Button : MonoBehaviour {
                 uc.SetActive(false);
                 dort.SetActive(true);
                 bes.SetActive(false);
-                alti.SetActive(false); ;
+                alti.SetActive(false);
                 yedi.SetActive(false);
                 sekiz.SetActive(false);
-                dokuz.SetActive(false); ;
+                dokuz.SetActive(false);
                 sifir.SetActive(false);
                 digicode1OK = false;
             }
@@ -123,14 +123,14 @@ public class DigiCode4Button : MonoBehaviour {
                 digiCode1Animation.GetComponent<Animation>().Play("5");
                 bir.SetActive(false);
                 iki.SetActive(false);
-                uc.SetActive(false); ;
+                uc.SetActive(false);
                 dort.SetActive(false);
                 bes.SetActive(true);
-                alti.SetActive(false); ;
+                alti.SetActive(false);
                 yedi.SetActive(false); 
                 sekiz.SetActive(false); 
                 dokuz.SetActive(false); 
-                sifir.SetActive(false); ;
+                sifir.SetActive(false);
                 digicode1OK = false;
             }
             if (i == 5)
@@ -142,11 +142,11 @@ public class DigiCode4Button : MonoBehaviour {
                 uc.SetActive(false);
                 dort.SetActive(false);
                 bes.SetActive(false);
-                alti.SetActive(true); ;
-                yedi.SetActive(false); ;
-                sekiz.SetActive(false); ;
-                dokuz.SetActive(false); ;
-                sifir.SetActive(false); ;
+                alti.SetActive(true);
+                yedi.SetActive(false);
+                sekiz.SetActive(false);
+                dokuz.SetActive(false);
+                sifir.SetActive(false);
                 digicode1OK = false;
             }
             if (i == 6)
@@ -156,7 +156,7 @@ public class DigiCode4Button : MonoBehaviour {
                 bir.SetActive(false);
                 iki.SetActive(false); 
                 uc.SetActive(false);
-                dort.SetActive(false); ;
+                dort.SetActive(false);
                 bes.SetActive(false); 
                 alti.SetActive(false); 
                 yedi.SetActive(true); 
@@ -186,14 +186,14 @@ public class DigiCode4Button : MonoBehaviour {
                 AudioSource.PlayClipAtPoint(code1ses, digiCode1.gameObject.transform.position);
                 digiCode1Animation.GetComponent<Animation>().Play("9");
                 bir.SetActive(false);
-                iki.SetActive(false); ;
+                iki.SetActive(false);
                 uc.SetActive(false);
                 dort.SetActive(false);
                 bes.SetActive(false);
-                alti.SetActive(false); ;
+                alti.SetActive(false);
                 yedi.SetActive(false);
                 sekiz.SetActive(false);
-                dokuz.SetActive(true); ;
+                dokuz.SetActive(true);
                 sifir.SetActive(false);
                 digicode1OK = false;
             }

@@ -17,6 +17,6 @@ public class NewGame : MonoBehaviour {
 	/// </summary>
 	void OnClick() 
 	{
-		Application.LoadLevel ("SceneGiris"); ;
+		Application.LoadLevel ("SceneGiris");
 	}
 }
