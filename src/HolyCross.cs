@@ -23,9 +23,7 @@ public class HolyCross : MonoBehaviour {
             {
                 col.GetComponent<Player>().interact.interactable = true;
 
-                // Used is already false here; a click sets it so the cross can be taken only once
-                // per scene load.
-                if(!used)
+                // A click sets used, so the cross can be taken only once per scene load.
                 if (col.GetComponent<Player>().clicked == true)
                 {
                     used = true;
