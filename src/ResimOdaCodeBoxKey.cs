@@ -22,7 +22,7 @@ public class ResimOdaCodeBoxKey : MonoBehaviour {
 		{
 			anahtarAl=true;
 		}
-		//Anahtar Pozisyonu Box Kapagýna Kapatýlmýsssa
+		//Anahtar Pozisyonu Box Kapagına Kapatılmısssa
 		gameObject.GetComponent<Collider>().isTrigger=false;
 	}
 	

@@ -45,7 +45,7 @@ public class ResimOdasiColliderKapiAnimasyon : MonoBehaviour {
 		if (other.gameObject.tag == "Player" && kapiacildi == false) {
 			sayac++;
 
-			//KIZ COLLIDER ÇIKMADAN ÖNCEKÝ KAPI KAPAMALARI
+			//KIZ COLLIDER ÇIKMADAN ÖNCEKİ KAPI KAPAMALARI
 			if(ResimOdaHol2Collider.kizciksin==false){
 			//LEFT KAPI AÇMA
 			if(sayac==1)
@@ -72,7 +72,7 @@ public class ResimOdasiColliderKapiAnimasyon : MonoBehaviour {
 			}
 			}
 
-			//ÇIKMASINDAN SONRA KAPI COLLIDERLARI ÇALIÞACAK
+			//ÇIKMASINDAN SONRA KAPI COLLIDERLARI ÇALIŞACAK
 			if(sayac==7 && isikyak==false)
 			{
 				isikyak=true;

@@ -18,7 +18,7 @@ public class objectDonmeCollider : MonoBehaviour {
 	/// Static counter of player entries, shared across instances, that scripts elsewhere can read.
 	/// Start resets it, so a reloaded scene counts from the start again.
 	/// </summary>
-	public static int sayac; // diðer scriptlerde erismek için bu yol
+	public static int sayac; // diğer scriptlerde erismek için bu yol
 
 	public GameObject atoyuncak;
 	public AudioClip atses;
